@@ -8,6 +8,7 @@ using System.Web.UI.WebControls.WebParts;
 
 public partial class Admin_Default : System.Web.UI.Page
 {
+    private Technology tech;
     public Admin_Default()
     {
         // A new page instance is built for every request, so this object never carries values
